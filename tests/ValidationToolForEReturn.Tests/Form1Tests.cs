@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -92,7 +91,7 @@ public sealed class Form1Tests : IDisposable
         return shown;
     }
 
-    void AssertValid()
+    void AssertBoxesEmpty()
     {
         Assert.Equal("", ErrorDetails);
         Assert.Equal("", FileData);
@@ -121,5 +120,137 @@ public sealed class Form1Tests : IDisposable
         string shown = CloseOpened(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null), read);
 
         Assert.Equal("Validation Tool|FORM 5,FORM 10,FORM 12A,FORM 3A|True|21", shown);
+    }
+
+    [Fact]
+    public void BrowseCancelledLeavesThePathEmpty()
+    {
+        FillBoxes();
+        Get<TextBox>("txtFilePath").Text = "old.txt";
+        Get<MainClass>("mn").prFileName = "old.txt";
+
+        Assert.Equal("Open: ", Click("btnBrowse"));
+
+        Assert.Equal("(*.txt)|*.txt", Get<OpenFileDialog>("flUpload").Filter);
+        Assert.Equal("", Get<TextBox>("txtFilePath").Text);
+        Assert.Equal("", Get<MainClass>("mn").prFileName);
+        AssertBoxesEmpty();
+    }
+
+    [Fact]
+    public void ValidateForm5()
+    {
+        Assert.Equal("Message: Valid File", Validate("rdbForm5", Form5, Form5, Form5));
+        AssertBoxesEmpty();
+
+        string faulty = With(Form5, 4, "X");
+        Assert.Null(Validate("rdbForm5", Form5, faulty, Form5));
+        AssertFaulty(2, " ,Gender field should contains only M or F", faulty);
+    }
+
+    [Fact]
+    public void ValidateForm10()
+    {
+        Assert.Equal("Message: Valid File", Validate("rdbForm10", Form10, Form10, Form10));
+        AssertBoxesEmpty();
+
+        string faulty = With(Form10, 2, "04202A");
+        Assert.Null(Validate("rdbForm10", Form10, Form10, faulty));
+        AssertFaulty(3, " ,Return Month Year should contains only numeric values", faulty);
+    }
+
+    [Fact]
+    public void ValidateForm12A()
+    {
+        Assert.Equal("Message: Valid File", Validate("rdbForm12", Form12Header, Form12Detail, Form12Detail));
+        AssertBoxesEmpty();
+
+        string faulty = With(Form12Detail, 23, "123");
+        Assert.Null(Validate("rdbForm12", Form12Header, faulty, Form12Detail));
+        AssertFaulty(2, ",Contribution rate is too long", faulty);
+    }
+
+    [Fact]
+    public void Form12ADetailMustRepeatTheHeaderAmounts()
+    {
+        string faulty = With(Form12Detail, 9, "101");
+        Validate("rdbForm12", Form12Header, Form12Detail, faulty);
+        AssertFaulty(3, " ,Account1 is mismatched with the header.", faulty);
+    }
+
+    [Fact]
+    public void ValidateForm3A()
+    {
+        Assert.Equal("Message: Valid File", Validate("rdbForm3", new[] { Form3Header }.Concat(Form3Members).ToArray()));
+        AssertBoxesEmpty();
+
+        string faulty = With(Form3Member, 5, "1000A");
+        string[] lines = new[] { Form3Header, Form3Member, faulty }.Concat(Form3Members.Skip(2)).ToArray();
+        Assert.Null(Validate("rdbForm3", lines));
+        AssertFaulty(3, " ,Wages should contains only numeric values", faulty);
+    }
+
+    [Fact]
+    public void Form3AMembersMustAddUpToTheHeader()
+    {
+        string header = Line(EstablishmentId, "1", "042024", "1", "1", "1", "1", "1", "0", "0");
+        Assert.Null(Validate("rdbForm3", new[] { header }.Concat(Form3Members).ToArray()));
+        Assert.Equal(" Total wages is mismatched with header ,Total EE contribution is mismatched with header"
+            + " ,Total ER contribution is mismatched with header ,Total pension contribution is mismatched with header"
+            + " ,Total NCP  is mismatched with header", ErrorDetails);
+        Assert.Equal("", FileData);
+
+        header = With(Form3Header, 1, "2");
+        Validate("rdbForm3", new[] { header }.Concat(Form3Members).ToArray());
+        AssertFaulty(1, " ,Total number of Member is mismatched with the header.", header);
+    }
+
+    [Fact]
+    public void ValidateWithNoPathAsksForAFile()
+    {
+        Get<RadioButton>("rdbForm5").Checked = true;
+
+        Assert.Equal(": Select file for validation", Click("btnValidate"));
+        AssertBoxesEmpty();
+    }
+
+    [Fact]
+    public void ChoosingAFormClearsTheResults()
+    {
+        foreach (string choice in new[] { "rdbForm5", "rdbForm10", "rdbForm12", "rdbForm3" })
+        {
+            FillBoxes();
+            Get<RadioButton>(choice).Checked = true;
+            AssertBoxesEmpty();
+        }
+    }
+
+    [Fact]
+    public void OpenTextFileGivesTheLinesWithoutBreaks()
+    {
+        string path = Path.GetTempFileName();
+        File.WriteAllText(path, "first#~#line\r\nsecond\n");
+        var reader = new MainClass { prFileName = path };
+
+        Assert.Equal(new[] { "first#~#line", "second" }, reader.openTextFile().Cast<string>());
+        File.Delete(path);
+    }
+
+    [Fact]
+    public void FieldCountsFormatsAndHeaderTotal()
+    {
+        Validate("rdbForm10", Line(Id, "RAM KUMAR", "042024", "01/01/1980", "M", "30/03/2024", "30/03/2024", "S"), Form10 + "#~#");
+        Assert.Equal(new[] {
+            "Line No -1 Number of fields (8) is less than the required number of fields (9).",
+            "Line No -2 Number of fields (10) is greater than the required number of fields (9)." }, ErrorDetails.Split('\n'));
+
+        Validate("rdbForm5", With(Form5, 3, "31/02/2020"), With(Form5, 6, "132024"), With(Form5, 0, "MHBAN00000000000000001"));
+        Assert.Equal(new[] {
+            "Line No -1 ,Date of Birth is not in a correct Format,it should be in (dd/MM/yyyy)",
+            "Line No -2 ,Return Month Year not in format.",
+            "Line No -3,Member ID not in a correct format" }, ErrorDetails.Split('\n').Select(l => l.TrimEnd()));
+
+        Validate("rdbForm12", With(Form12Header, 6, "175"), Form12Detail);
+        Assert.Equal("Line No -1 ,Total Amount is not correct.", ErrorDetails);
     }
 }
