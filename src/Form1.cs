@@ -154,7 +154,7 @@ namespace ValidationToolForEReturn
                                     // needs at least 5 characters, which the length 22 guarantees.
                                     if (data[0].Length == 22)
                                     {
-                                        if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == false)
+                                        if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == true)
                                         {
                                             prSb = prSb.Append(",Member ID not in a correct format ");
                                             prFlag = "Y";
@@ -543,7 +543,7 @@ namespace ValidationToolForEReturn
                                 {
                                     if (data[0].Length == 22)
                                     {
-                                        if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == false)
+                                        if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == true)
                                         {
                                             prSb = prSb.Append(",Member ID not in a correct format");
                                             prFlag = "Y";
@@ -761,7 +761,7 @@ namespace ValidationToolForEReturn
                                     {
                                         if (data[0].Length == 15)
                                         {
-                                            if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == false)
+                                            if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == true)
                                             {
                                                 prSb = prSb.Append(",Establishment ID not in a correct format");
                                                 prFlag = "Y";
@@ -1353,7 +1353,7 @@ namespace ValidationToolForEReturn
                                     {
                                         if (data[0].Length == 15)
                                         {
-                                            if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == false)
+                                            if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == true)
                                             {
                                                 prSb = prSb.Append(",Establishment ID not in a correct format");
                                                 prFlag = "Y";
@@ -1538,7 +1538,7 @@ namespace ValidationToolForEReturn
                                     {
                                         if (data[0].Length == 22)
                                         {
-                                            if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == false)
+                                            if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == true)
                                             {
                                                 prSb = prSb.Append(",Member ID not in a correct format");
                                                 prFlag = "Y";

@@ -9,9 +9,9 @@ using Xunit;
 
 public sealed class Form1Tests : IDisposable
 {
-    // 22 characters with a digit among the first five, which the ID check needs.
-    const string Id = "MH12300000000000000001";
-    const string EstablishmentId = "MH1230000000001";
+    // 22 and 15 characters whose first five are letters, as the ID checks need.
+    const string Id = "MHBAN00000000000000001";
+    const string EstablishmentId = "MHBAN0000000001";
 
     static string Line(params string[] fields) => string.Join("#~#", fields);
 
@@ -244,7 +244,7 @@ public sealed class Form1Tests : IDisposable
             "Line No -1 Number of fields (8) is less than the required number of fields (9).",
             "Line No -2 Number of fields (10) is greater than the required number of fields (9)." }, ErrorDetails.Split('\n'));
 
-        Validate("rdbForm5", With(Form5, 3, "31/02/2020"), With(Form5, 6, "132024"), With(Form5, 0, "MHBAN00000000000000001"));
+        Validate("rdbForm5", With(Form5, 3, "31/02/2020"), With(Form5, 6, "132024"), With(Form5, 0, "MH12300000000000000001"));
         Assert.Equal(new[] {
             "Line No -1 ,Date of Birth is not in a correct Format,it should be in (dd/MM/yyyy)",
             "Line No -2 ,Return Month Year not in format.",
