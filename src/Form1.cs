@@ -61,7 +61,7 @@ namespace ValidationToolForEReturn
             {
 
                 // This is the only check on the path before reading. The file is opened inside the
-                // try, so a read failure ends up in the empty catch at the end.
+                // try, so a read failure ends up in the catch at the end, which shows its message.
                 if (txtFilePath.Text != "")
                 {
                     //--------Variables Declaration--------//
@@ -125,8 +125,8 @@ namespace ValidationToolForEReturn
                             prFlag = "N";
 
                             // Per-field checks run only when the count is exactly 23. Otherwise
-                            // indexing up to data[22] would throw, and the empty catch would end
-                            // the whole run with no message.
+                            // indexing up to data[22] would throw, and the catch would end the
+                            // whole run.
                             if (data.Length != 23)
                             {
                                 if (data.Length < 23)
@@ -1985,8 +1985,9 @@ namespace ValidationToolForEReturn
                     MessageBox.Show("Select file for validation");
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error");
             }
 
         }

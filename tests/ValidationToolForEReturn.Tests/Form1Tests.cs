@@ -215,6 +215,17 @@ public sealed class Form1Tests : IDisposable
     }
 
     [Fact]
+    public void ValidateReportsAFileThatCannotBeRead()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+        Get<RadioButton>("rdbForm5").Checked = true;
+        Get<TextBox>("txtFilePath").Text = path;
+        Get<MainClass>("mn").prFileName = path;
+
+        Assert.StartsWith("Error: Could not find file", Click("btnValidate"));
+    }
+
+    [Fact]
     public void ChoosingAFormClearsTheResults()
     {
         foreach (string choice in new[] { "rdbForm5", "rdbForm10", "rdbForm12", "rdbForm3" })
