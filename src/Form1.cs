@@ -840,17 +840,16 @@ namespace ValidationToolForEReturn
                                         // Runs only when the header passed every check. Each field
                                         // then has at most 12 digits, so each fits Int64, and the
                                         // sum of five stays far below Int64's limit. A field left
-                                        // empty still passes the regex above, but Convert.ToInt64
-                                        // throws on it, and the empty catch then ends the run.
-                                        intAccountHead01 = Convert.ToInt64(data[1]);
-                                        intAccountHead02 = Convert.ToInt64(data[2]);
-                                        intAccountHead10 = Convert.ToInt64(data[3]);
-                                        intAccountHead21 = Convert.ToInt64(data[4]);
-                                        intAccountHead22 = Convert.ToInt64(data[5]);
+                                        // empty still passes the regex above and counts as 0.
+                                        if (data[1] != "") intAccountHead01 = Convert.ToInt64(data[1]);
+                                        if (data[2] != "") intAccountHead02 = Convert.ToInt64(data[2]);
+                                        if (data[3] != "") intAccountHead10 = Convert.ToInt64(data[3]);
+                                        if (data[4] != "") intAccountHead21 = Convert.ToInt64(data[4]);
+                                        if (data[5] != "") intAccountHead22 = Convert.ToInt64(data[5]);
                                         intAccountHeadTotal = intAccountHead01 + intAccountHead02 + intAccountHead10 + intAccountHead21 + intAccountHead22;
                                         // The header's own total must equal the sum of its five
                                         // heads before detail lines are compared with it.
-                                        if (intAccountHeadTotal != Convert.ToInt64(data[6]))
+                                        if (intAccountHeadTotal != (data[6] == "" ? 0 : Convert.ToInt64(data[6])))
                                         {
                                             prSb = prSb.Append(" ,Total Amount is not correct.");
                                             prFlag = "Y";
@@ -1203,7 +1202,7 @@ namespace ValidationToolForEReturn
 
                                     // Header matching runs only when every field on this line
                                     // passed. That ensures the values below are digit-only and at
-                                    // most 12 or 6 digits long.
+                                    // most 12 or 6 digits long; an empty one counts as 0.
                                     if (prFlag == "N")
                                     {
                                         // Each detail line must repeat the header amounts: data[9]
@@ -1211,32 +1210,32 @@ namespace ValidationToolForEReturn
                                         // data[16] head 21, data[18] head 22 and data[19] the
                                         // header total. For example, with header head 01 at 100,
                                         // every detail line needs 100 in data[9].
-                                        if (intAccountHead01 != Convert.ToInt64(data[9]))
+                                        if (intAccountHead01 != (data[9] == "" ? 0 : Convert.ToInt64(data[9])))
                                         {
                                             prSb = prSb.Append(" ,Account1 is mismatched with the header.");
                                             prFlag = "Y";
                                         }
-                                        if (intAccountHead02 != Convert.ToInt64(data[11]))
+                                        if (intAccountHead02 != (data[11] == "" ? 0 : Convert.ToInt64(data[11])))
                                         {
                                             prSb = prSb.Append(" ,Account2 is mismatched with the header.");
                                             prFlag = "Y";
                                         }
-                                        if (intAccountHead10 != Convert.ToInt64(data[14]))
+                                        if (intAccountHead10 != (data[14] == "" ? 0 : Convert.ToInt64(data[14])))
                                         {
                                             prSb = prSb.Append(" ,Account10 is mismatched with the header.");
                                             prFlag = "Y";
                                         }
-                                        if (intAccountHead21 != Convert.ToInt64(data[16]))
+                                        if (intAccountHead21 != (data[16] == "" ? 0 : Convert.ToInt64(data[16])))
                                         {
                                             prSb = prSb.Append(" ,Account21 is mismatched with the header.");
                                             prFlag = "Y";
                                         }
-                                        if (intAccountHead22 != Convert.ToInt64(data[18]))
+                                        if (intAccountHead22 != (data[18] == "" ? 0 : Convert.ToInt64(data[18])))
                                         {
                                             prSb = prSb.Append(" ,Account22 is mismatched with the header.");
                                             prFlag = "Y";
                                         }
-                                        if (intAccountHeadTotal != Convert.ToInt64(data[19]))
+                                        if (intAccountHeadTotal != (data[19] == "" ? 0 : Convert.ToInt64(data[19])))
                                         {
                                             prSb = prSb.Append(" ,Total Amount is mismatched with the header.");
                                             prFlag = "Y";
@@ -1337,10 +1336,9 @@ namespace ValidationToolForEReturn
                                 else
                                 {
                                     // This runs before the numeric check on data[1] below. A
-                                    // non-numeric or empty member count makes Convert.ToInt32
-                                    // throw, and the empty catch then ends the run with no
-                                    // message.
-                                    intNumOfMbrs = Convert.ToInt32(data[1]);
+                                    // non-numeric or empty member count gives 0 here, and the
+                                    // check below reports a non-numeric one.
+                                    Int32.TryParse(data[1], out intNumOfMbrs);
                                     // Example: 10 members give 10 * 12 + 1 = 121 expected lines.
                                     intNumOfMbrs = (intNumOfMbrs * 12) + 1;
 
@@ -1499,11 +1497,11 @@ namespace ValidationToolForEReturn
                                     // checked but not kept for any total.
                                     if (prFlag == "N")
                                     {
-                                        intTotWages = Convert.ToInt64(data[3]);
-                                        intEPFContri = Convert.ToInt64(data[4]);
-                                        intERShare = Convert.ToInt64(data[5]);
-                                        intEPSContri = Convert.ToInt64(data[6]);
-                                        intNCPDays = Convert.ToInt64(data[7]);
+                                        if (data[3] != "") intTotWages = Convert.ToInt64(data[3]);
+                                        if (data[4] != "") intEPFContri = Convert.ToInt64(data[4]);
+                                        if (data[5] != "") intERShare = Convert.ToInt64(data[5]);
+                                        if (data[6] != "") intEPSContri = Convert.ToInt64(data[6]);
+                                        if (data[7] != "") intNCPDays = Convert.ToInt64(data[7]);
                                     }
 
                                 }

@@ -203,6 +203,22 @@ public sealed class Form1Tests : IDisposable
         header = With(Form3Header, 1, "2");
         Validate("rdbForm3", new[] { header }.Concat(Form3Members).ToArray());
         AssertFaulty(1, " ,Total number of Member is mismatched with the header.", header);
+
+        // Of another length than the record before it: Mono keeps an unchanged selection's colour.
+        header = With(Form3Header, 1, "1X");
+        Validate("rdbForm3", new[] { header }.Concat(Form3Members).ToArray());
+        AssertFaulty(1, " ,Number of Member should contains only numeric values", header);
+    }
+
+    [Fact]
+    public void EmptyHeaderAmountsCountAsZero()
+    {
+        string header = Line(EstablishmentId, "100", "20", "50", "5", "", "175");
+        string detail = With(With(Form12Detail, 18, ""), 19, "175");
+        Assert.Equal("Message: Valid File", Validate("rdbForm12", header, detail));
+
+        header = With(With(Form3Header, 1, ""), 7, "");
+        Assert.Equal("Message: Valid File", Validate("rdbForm3", new[] { header }.Concat(Form3Members).ToArray()));
     }
 
     [Fact]
