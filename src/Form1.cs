@@ -255,9 +255,8 @@ namespace ValidationToolForEReturn
                                 {
                                     // Reached only with exactly 6 digits, so the two-character
                                     // Substring and Convert.ToInt16 cannot fail. For "042024" the
-                                    // month is 4. The "< 0" branch can never hold for digits, and
-                                    // month "00" passes.
-                                    if ((Convert.ToInt16(data[6].Substring(0, 2)) > 12) || (Convert.ToInt16(data[6].Substring(0, 2)) < 0))
+                                    // month is 4, and month "00" is not in format.
+                                    if ((Convert.ToInt16(data[6].Substring(0, 2)) > 12) || (Convert.ToInt16(data[6].Substring(0, 2)) < 1))
                                     {
                                         prSb = prSb.Append(" ,Return Month Year not in format.");
                                         prFlag = "Y";
@@ -580,7 +579,7 @@ namespace ValidationToolForEReturn
                                     // Same month rule as in Form 5. Exactly 6 digits are
                                     // guaranteed here, so Convert.ToInt16 on the first two cannot
                                     // throw.
-                                    if ((Convert.ToInt16(data[2].Substring(0, 2)) > 12) || (Convert.ToInt16(data[2].Substring(0, 2)) < 0))
+                                    if ((Convert.ToInt16(data[2].Substring(0, 2)) > 12) || (Convert.ToInt16(data[2].Substring(0, 2)) < 1))
                                     {
                                         prSb = prSb.Append(" ,Return Month Year not in format.");
                                         prFlag = "Y";
@@ -1392,7 +1391,7 @@ namespace ValidationToolForEReturn
                                     else if (data[2].Length == 6)
                                     {
                                         intYearCnt = Convert.ToInt16(data[2].Substring(2, 4));
-                                        if ((Convert.ToInt16(data[2].Substring(0, 2)) > 12) || (Convert.ToInt16(data[2].Substring(0, 2)) < 0))
+                                        if ((Convert.ToInt16(data[2].Substring(0, 2)) > 12) || (Convert.ToInt16(data[2].Substring(0, 2)) < 1))
                                         {
                                             prSb = prSb.Append(" ,Acc Year not in format.");
                                             prFlag = "Y";
@@ -1401,7 +1400,7 @@ namespace ValidationToolForEReturn
                                     else if (data[2].Length == 5)
                                     {
                                         intYearCnt = Convert.ToInt16(data[2].Substring(1, 4));
-                                        if ((Convert.ToInt16(data[2].Substring(0, 1)) > 12) || (Convert.ToInt16(data[2].Substring(0, 1)) < 0))
+                                        if ((Convert.ToInt16(data[2].Substring(0, 1)) > 12) || (Convert.ToInt16(data[2].Substring(0, 1)) < 1))
                                         {
                                             prSb = prSb.Append(" ,Acc Year not in format.");
                                             prFlag = "Y";
@@ -1559,7 +1558,7 @@ namespace ValidationToolForEReturn
                                     {
                                         intMonthCnt = Convert.ToInt16(data[1].Substring(0, 2));
                                         intYearCnt = Convert.ToInt16(data[1].Substring(2, 4));
-                                        if ((Convert.ToInt16(data[1].Substring(0, 2)) > 12) || (Convert.ToInt16(data[1].Substring(0, 2)) < 0))
+                                        if ((Convert.ToInt16(data[1].Substring(0, 2)) > 12) || (Convert.ToInt16(data[1].Substring(0, 2)) < 1))
                                         {
                                             prSb = prSb.Append(" ,Month Year not in format.");
                                             prFlag = "Y";
@@ -1569,7 +1568,7 @@ namespace ValidationToolForEReturn
                                     {
                                         intMonthCnt = Convert.ToInt16(data[1].Substring(0, 1));
                                         intYearCnt = Convert.ToInt16(data[1].Substring(1, 4));
-                                        if ((Convert.ToInt16(data[1].Substring(0, 1)) > 12) || (Convert.ToInt16(data[1].Substring(0, 1)) < 0))
+                                        if ((Convert.ToInt16(data[1].Substring(0, 1)) > 12) || (Convert.ToInt16(data[1].Substring(0, 1)) < 1))
                                         {
                                             prSb = prSb.Append(" ,Month Year not in format.");
                                             prFlag = "Y";
