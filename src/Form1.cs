@@ -80,7 +80,7 @@ namespace ValidationToolForEReturn
                     // Field separator. With StringSplitOptions.None, empty fields are kept, so a
                     // trailing separator counts as one more field. For example, "A#~#B#~#" splits
                     // into 3 fields: "A", "B" and "".
-                    String[] data1 = new String[] { "#~#" };
+                    String[] fieldSeparator = new String[] { "#~#" };
                     // Negated class: IsMatch is true when the value holds any non-digit, so "==
                     // true" means "not numeric". An empty string never matches, so empty numeric
                     // fields pass this check.
@@ -92,7 +92,7 @@ namespace ValidationToolForEReturn
                     // three literal characters. Besides those three it also admits '*', '+', ','
                     // and '.'. Empty text passes.
                     Regex regexObjSpl = new Regex(@"[^a-zA-Z0-9.,()-/:# ]");
-                    ArrayList a = mn.openTextFile();
+                    ArrayList arrFileData = mn.openTextFile();
                     // Makes prSbFile exactly one line break, used as the record terminator in
                     // txtFileData.
                     prSbFile = prSbFile.AppendLine();
@@ -111,12 +111,12 @@ namespace ValidationToolForEReturn
 
                         DateTime dateValid;
 
-                        for (int count = 0; count < a.Count; count++)
+                        for (int count = 0; count < arrFileData.Count; count++)
                         {
-                            prRecord = (string)a[count];
+                            prRecord = (string)arrFileData[count];
                             // The fields are positional. Every index used below assumes the exact
                             // field count checked next; the count check guards all indexing.
-                            string[] data = prRecord.Split(data1, StringSplitOptions.None);
+                            string[] data = prRecord.Split(fieldSeparator, StringSplitOptions.None);
 
                             prCnt = count + 1;
                             // The prefix goes in before the checks so that every message for this
@@ -506,10 +506,10 @@ namespace ValidationToolForEReturn
 
                         // Same per-line pattern as Form 5: prefix first, checks only at the exact
                         // field count, prefix removed if the line passes.
-                        for (int count = 0; count < a.Count; count++)
+                        for (int count = 0; count < arrFileData.Count; count++)
                         {
-                            prRecord = (string)a[count];
-                            string[] data = prRecord.Split(data1, StringSplitOptions.None);
+                            prRecord = (string)arrFileData[count];
+                            string[] data = prRecord.Split(fieldSeparator, StringSplitOptions.None);
 
                             prCnt = count + 1;
                             prSb = prSb.Append("Line No -" + prCnt);
@@ -721,10 +721,10 @@ namespace ValidationToolForEReturn
                         // 176.
                         Int64 intAccountHeadTotal = 0;
 
-                        for (int count = 0; count < a.Count; count++)
+                        for (int count = 0; count < arrFileData.Count; count++)
                         {
-                            prRecord = (string)a[count];
-                            string[] data = prRecord.Split(data1, StringSplitOptions.None);
+                            prRecord = (string)arrFileData[count];
+                            string[] data = prRecord.Split(fieldSeparator, StringSplitOptions.None);
 
                             prCnt = count + 1;
                             prSb = prSb.Append("Line No -" + prCnt);
@@ -1307,10 +1307,10 @@ namespace ValidationToolForEReturn
 
                         // Line 1 is the header with 10 fields. Every later line is one member's
                         // record with 28 fields.
-                        for (int count = 0; count < a.Count; count++)
+                        for (int count = 0; count < arrFileData.Count; count++)
                         {
-                            prRecord = (string)a[count];
-                            string[] data = prRecord.Split(data1, StringSplitOptions.None);
+                            prRecord = (string)arrFileData[count];
+                            string[] data = prRecord.Split(fieldSeparator, StringSplitOptions.None);
 
                             prCnt = count + 1;
                             prSb = prSb.Append("Line No -" + prCnt);
@@ -1371,7 +1371,7 @@ namespace ValidationToolForEReturn
                                     }
 
                                     //--------Total Member Count Validation--------//
-                                    if (intNumOfMbrs > a.Count)
+                                    if (intNumOfMbrs > arrFileData.Count)
                                     {
                                         prSb = prSb.Append(" ,Total number of Member is mismatched with the header.");
                                         prFlag = "Y";
