@@ -154,7 +154,7 @@ namespace ValidationToolForEReturn
                                     // needs at least 5 characters, which the length 22 guarantees.
                                     if (data[0].Length == 22)
                                     {
-                                        if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == true)
+                                        if (regexObjAlpha.IsMatch(data[0].Substring(0, 5)) == true)
                                         {
                                             prSb = prSb.Append(",Member ID not in a correct format ");
                                             prFlag = "Y";
@@ -193,7 +193,7 @@ namespace ValidationToolForEReturn
                                 {
                                     // The length test before the parse sends wrong-length values
                                     // such as "1/2/2000" to the same message as badly formed ones.
-                                    if (DateTime.TryParseExact(data[3].ToString(), "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
+                                    if (DateTime.TryParseExact(data[3], "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
                                     {
                                         prSb = prSb.Append(" ,Date of Birth is not in a correct Format,it should be in (dd/MM/yyyy)");
                                         prFlag = "Y";
@@ -266,7 +266,7 @@ namespace ValidationToolForEReturn
 
                                 if (data[7].Length == 10)
                                 {
-                                    if (DateTime.TryParseExact(data[7].ToString(), "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
+                                    if (DateTime.TryParseExact(data[7], "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
                                     {
                                         prSb = prSb.Append(" ,Date of Joining EPF is not in a correct Format,it should be in (dd/MM/yyyy)");
                                         prFlag = "Y";
@@ -282,7 +282,7 @@ namespace ValidationToolForEReturn
 
                                 if (data[8].Length == 10)
                                 {
-                                    if (DateTime.TryParseExact(data[8].ToString(), "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
+                                    if (DateTime.TryParseExact(data[8], "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
                                     {
                                         prSb = prSb.Append(" ,Date of Joining EPS is not in a correct Format ,it should be in (dd/MM/yyyy)");
                                         prFlag = "Y";
@@ -542,7 +542,7 @@ namespace ValidationToolForEReturn
                                 {
                                     if (data[0].Length == 22)
                                     {
-                                        if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == true)
+                                        if (regexObjAlpha.IsMatch(data[0].Substring(0, 5)) == true)
                                         {
                                             prSb = prSb.Append(",Member ID not in a correct format");
                                             prFlag = "Y";
@@ -589,7 +589,7 @@ namespace ValidationToolForEReturn
 
                                 if (data[3].Length == 10)
                                 {
-                                    if (DateTime.TryParseExact(data[3].ToString(), "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
+                                    if (DateTime.TryParseExact(data[3], "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
                                     {
                                         prSb = prSb.Append(" ,Date of Birth is not in a correct Format,it should be in (dd/MM/yyyy)");
                                         prFlag = "Y";
@@ -615,7 +615,7 @@ namespace ValidationToolForEReturn
 
                                 if (data[5].Length == 10)
                                 {
-                                    if (DateTime.TryParseExact(data[5].ToString(), "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
+                                    if (DateTime.TryParseExact(data[5], "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
                                     {
                                         prSb = prSb.Append(" ,Date of Leaving EPF is not in a correct Format,it should be in (dd/MM/yyyy)");
                                         prFlag = "Y";
@@ -630,7 +630,7 @@ namespace ValidationToolForEReturn
 
                                 if (data[6].Length == 10)
                                 {
-                                    if (DateTime.TryParseExact(data[6].ToString(), "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
+                                    if (DateTime.TryParseExact(data[6], "dd/MM/yyyy", enGB, DateTimeStyles.None, out dateValid) != true)
                                     {
                                         prSb = prSb.Append(" ,Date of Leaving EPS is not in a correct Format,it should be in (dd/MM/yyyy)");
                                         prFlag = "Y";
@@ -760,7 +760,7 @@ namespace ValidationToolForEReturn
                                     {
                                         if (data[0].Length == 15)
                                         {
-                                            if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == true)
+                                            if (regexObjAlpha.IsMatch(data[0].Substring(0, 5)) == true)
                                             {
                                                 prSb = prSb.Append(",Establishment ID not in a correct format");
                                                 prFlag = "Y";
@@ -1350,7 +1350,7 @@ namespace ValidationToolForEReturn
                                     {
                                         if (data[0].Length == 15)
                                         {
-                                            if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == true)
+                                            if (regexObjAlpha.IsMatch(data[0].Substring(0, 5)) == true)
                                             {
                                                 prSb = prSb.Append(",Establishment ID not in a correct format");
                                                 prFlag = "Y";
@@ -1535,7 +1535,7 @@ namespace ValidationToolForEReturn
                                     {
                                         if (data[0].Length == 22)
                                         {
-                                            if (regexObjAlpha.IsMatch(data[0].ToString().Substring(0, 5)) == true)
+                                            if (regexObjAlpha.IsMatch(data[0].Substring(0, 5)) == true)
                                             {
                                                 prSb = prSb.Append(",Member ID not in a correct format");
                                                 prFlag = "Y";
@@ -1714,14 +1714,14 @@ namespace ValidationToolForEReturn
                                         prFlag = "Y";
                                     }
                                     //--------CD Number Validation--------//
-                                    if (Convert.ToString(data[13]) != "")
+                                    if (data[13] != "")
                                     {
                                         prSb = prSb.Append(" ,Value should be blank only");
                                         prFlag = "Y";
                                     }
 
                                     //-------- Challan Date Validation--------//
-                                    if (Convert.ToString(data[14]) != "")
+                                    if (data[14] != "")
                                     {
                                         prSb = prSb.Append(" ,Value should be blank only");
                                         prFlag = "Y";
@@ -1754,7 +1754,7 @@ namespace ValidationToolForEReturn
 
 
                                     //--------Nine Point Data Status Validation--------//
-                                    if (Convert.ToString(data[17]) != "")
+                                    if (data[17] != "")
                                     {
                                         if (data[17] != "Y" && data[17] != "N")
                                         {
